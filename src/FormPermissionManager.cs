@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using Brisalin.IBOSS.PRD.Basics.BaseControls;
+using BaseResources = Brisalin.IBOSS.PRD.Basics.BaseResources;
 
 namespace Brisalin.IBOSS.PRD.Client.CommonModule
 {

@@ -14,10 +14,11 @@ namespace Tests
     internal static class Ui
     {
         /// <summary>
-        /// Runs the action; every message box that it shows is recorded and closed. A file dialog,
-        /// when given, is answered with fileName as if typed into it and confirmed.
+        /// Runs the action; every message box that it shows is recorded (with its icon, as
+        /// "Warning: text", where icons is set) and closed. A file dialog, when given, is answered
+        /// with fileName as if typed into it and confirmed. Echo prints each box as it is closed.
         /// </summary>
-        public static List<string> Run(Action action, FileDialog dialog = null, string fileName = null, bool echo = false)
+        public static List<string> Run(Action action, FileDialog dialog = null, string fileName = null, bool icons = false, bool echo = false)
         {
             List<string> shown = new List<string>();
             using (Timer timer = new Timer { Interval = 50 })
@@ -26,7 +27,8 @@ namespace Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
-                        shown.Add(Get<string>(box, "msgbox_text"));
+                        string text = Get<string>(box, "msgbox_text");
+                        shown.Add(icons ? Get<object>(box, "alert_type") + ": " + text : text);
                         if (echo)
                         {
                             Console.WriteLine(shown.Last());

@@ -39,15 +39,12 @@ namespace Tests
                 _server.Kill();
                 _server.WaitForExit();
             }
+            Directory.Delete(_folder, true);
         }
 
         private void StartServer()
         {
-            ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\"",
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AttachmentServer.exe"), Path.Combine(_folder, "server")));
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            _server = Process.Start(start);
+            _server = Ui.Mono("AttachmentServer.exe", Path.Combine(_folder, "server"));
             Assert.StartsWith("listening", _server.StandardOutput.ReadLine());
         }
 

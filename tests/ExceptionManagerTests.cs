@@ -21,11 +21,7 @@ namespace Tests
         /// </summary>
         private static Tuple<int, string> Child(string method, string message)
         {
-            ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"",
-                typeof(Program).Assembly.Location, method, message));
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            using (Process child = Process.Start(start))
+            using (Process child = Ui.Mono("tests.exe", method, message))
             {
                 string output = child.StandardOutput.ReadToEnd();
                 Assert.True(child.WaitForExit(60000));

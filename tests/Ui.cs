@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -65,6 +67,18 @@ namespace Tests
                 Call(grid, "OnMouseUp", mouse);
                 Call(grid, "OnMouseClick", mouse);
             }, dialog, fileName);
+        }
+
+        /// <summary>
+        /// Starts a program of the tests' folder under mono, its output read by the test.
+        /// </summary>
+        public static Process Mono(string program, params string[] args)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", string.Join(" ",
+                new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, program) }.Concat(args).Select(arg => "\"" + arg + "\"")));
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            return Process.Start(start);
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Presses the left mouse button on the middle of a cell's content lets it go, as a click.
+        /// Presses the left mouse button on the middle of a cell's content and lets it go: a click.
         /// </summary>
         public static List<string> Click(DataGridView grid, string column, int row, FileDialog dialog = null, string fileName = null)
         {

@@ -20,13 +20,14 @@ namespace Brisalin.IBOSS.PRD.Basics.Library
         /// <param name="message">日志内容</param>
         public static void Trace(LogPriority priority, string fileName, string eventName, string message)
         {
+            DateTime now = DateTime.Now;
             string logFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
             string line = string.Format("{0:yyyy-MM-dd HH:mm:ss}\t{1}\t{2}\t{3}\t{4}{5}",
-                DateTime.Now, priority, fileName, eventName, message, Environment.NewLine);
+                now, priority, fileName, eventName, message, Environment.NewLine);
             lock (_lock)
             {
                 Directory.CreateDirectory(logFolder);
-                File.AppendAllText(Path.Combine(logFolder, DateTime.Now.ToString("yyyyMMdd") + ".log"), line, Encoding.UTF8);
+                File.AppendAllText(Path.Combine(logFolder, now.ToString("yyyyMMdd") + ".log"), line, Encoding.UTF8);
             }
         }
     }

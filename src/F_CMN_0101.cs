@@ -232,7 +232,8 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
             }
             catch (Exception exp)
             {
-                throw exp;
+                ExceptionManager.HandleEventException(this.ToString(), MethodInfo.GetCurrentMethod().Name,
+                   this.Text, exp);
             }
         }
 
@@ -251,7 +252,7 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
         {
             try
             {
-                if (dgvAttachmentNow.CurrentRow != null)
+                if (dgvAttachmentNow.CurrentRow != null && e.RowIndex >= 0)
                 {
                     // Only clicks on the download link column start a download. Other columns fall
                     // through to the delete check below.
@@ -336,7 +337,7 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
             {
                 // Only the delete link column removes a row. BindDGVSize then hides the new-files
                 // group once the grid is empty.
-                if (e.ColumnIndex == dgvAttachment.CurrentRow.Cells["fileDeleteNew"].ColumnIndex)
+                if (e.RowIndex >= 0 && e.ColumnIndex == dgvAttachment.CurrentRow.Cells["fileDeleteNew"].ColumnIndex)
                 {
                     dgvAttachment.Rows.RemoveAt(dgvAttachment.CurrentRow.Index);
                 }

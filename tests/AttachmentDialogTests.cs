@@ -163,7 +163,10 @@ namespace Tests
             Store(1001, "keep.pdf");
 
             F_CMN_0101 unsaved = Open(1001);
-            Ui.Click(Grid(unsaved, "dgvAttachmentNow"), "deleteFile", 0);
+            C_DataGridView stored = Grid(unsaved, "dgvAttachmentNow");
+            // A click on the column's header, handled as .NET raises it (Mono raises none), deletes nothing.
+            Ui.Call(unsaved, "dgvAttachmentNow_CellContentClick", stored, new DataGridViewCellEventArgs(stored.Columns["deleteFile"].Index, -1));
+            Ui.Click(stored, "deleteFile", 0);
             Assert.Equal(new[] { "keep.pdf" }, Names(unsaved));
             Press(unsaved, "btnCancel");
             Assert.Equal(new[] { "old.pdf", "keep.pdf" }, Names(Open(1001)));
@@ -243,7 +246,7 @@ namespace Tests
         }
 
         [Fact]
-        public void OpenWithTheServerDownShowsTheConnectionMessageAndWorksOnceItIsUp()
+        public void OpenOrSaveWithTheServerDownShowsTheConnectionMessage()
         {
             List<string> shown = new List<string>();
             Open(1001, shown);
@@ -255,6 +258,13 @@ namespace Tests
             F_CMN_0101 form = Open(1001, shown);
             Assert.Empty(shown);
             Assert.Equal(new[] { "a.pdf" }, Names(form));
+
+            Pick(form, LocalFile("b.pdf", 10));
+            _server.Kill();
+            _server.WaitForExit();
+            _server = null;
+            Assert.Equal(new[] { Messages.MSG_CMN_E002 }, Press(form, "btnSave"));
+            Assert.Equal(1, Grid(form, "dgvAttachment").Rows.Count);
         }
     }
 }

@@ -97,7 +97,10 @@ namespace Tests
             throw new MissingFieldException(target.GetType().Name, name);
         }
 
-        private static void Call(object target, string method, params object[] args)
+        /// <summary>
+        /// Calls a non-public method of the object, or a protected one of its base classes.
+        /// </summary>
+        public static void Call(object target, string method, params object[] args)
         {
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }

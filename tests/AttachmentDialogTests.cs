@@ -34,12 +34,18 @@ namespace Tests
         public void Dispose()
         {
             _forms.ForEach(form => form.Dispose());
+            StopServer();
+            Directory.Delete(_folder, true);
+        }
+
+        private void StopServer()
+        {
             if (_server != null)
             {
                 _server.Kill();
                 _server.WaitForExit();
+                _server = null;
             }
-            Directory.Delete(_folder, true);
         }
 
         private void StartServer()
@@ -260,9 +266,7 @@ namespace Tests
             Assert.Equal(new[] { "a.pdf" }, Names(form));
 
             Pick(form, LocalFile("b.pdf", 10));
-            _server.Kill();
-            _server.WaitForExit();
-            _server = null;
+            StopServer();
             Assert.Equal(new[] { Messages.MSG_CMN_E002 }, Press(form, "btnSave"));
             Assert.Equal(1, Grid(form, "dgvAttachment").Rows.Count);
         }

@@ -394,7 +394,7 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.StatusSizingGrip = false;
             this.Text = "附件";
-            this.Load += new System.EventHandler(this.F_MST_0704_Load);
+            this.Load += new System.EventHandler(this.F_CMN_0101_Load);
             this.Controls.SetChildIndex(this.gbxNow, 0);
             this.Controls.SetChildIndex(this.gbxNews, 0);
             this.Controls.SetChildIndex(this.btnUpload, 0);

@@ -57,7 +57,7 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
         /// <summary>
         /// 加载界面时初始化数据
         /// </summary>
-        private void F_MST_0704_Load(object sender, EventArgs e)
+        private void F_CMN_0101_Load(object sender, EventArgs e)
         {
             try
             {

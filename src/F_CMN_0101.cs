@@ -63,11 +63,11 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
             {
                 //附件绑定
                 dgvAttachmentNow.AutoGenerateColumns = false;
-                DataSet metarialAttachment = GetOrderFixedAttachment();
+                DataSet goodsAttachment = GetGoodsAttachment();
                 // At load dgvAttachment has no rows, so the new-files group is hidden and the
                 // existing grid uses the full height.
                 BindDGVSize();
-                dgvAttachmentNow.DataSource = metarialAttachment.Tables[0];
+                dgvAttachmentNow.DataSource = goodsAttachment.Tables[0];
 
                 //新增加的附件绑定
                 DataColumn FileName = new DataColumn("FileName");
@@ -121,12 +121,12 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
         /// <summary>
         /// 初始化附件信息
         /// </summary>
-        private DataSet GetOrderFixedAttachment()
+        private DataSet GetGoodsAttachment()
         {
             // The first table of the returned set is bound to the existing-attachment grid. Its
             // columns must include FileName, CreateTime, FilePath and AttachmentID.
-            DataSet metarialTable = SystemModuleProxy.Service.GetAttachmentByGoodsId(_goodsId);
-            return metarialTable;
+            DataSet goodsAttachment = SystemModuleProxy.Service.GetAttachmentByGoodsId(_goodsId);
+            return goodsAttachment;
         }
 
         #region 上传附件
@@ -219,7 +219,7 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
                     _attachmenTable.Clear();
                     _attList.Clear();
                     _updateAttList.Clear();
-                    DataSet attachment = GetOrderFixedAttachment();
+                    DataSet attachment = GetGoodsAttachment();
                     BindDGVSize();
                     dgvAttachmentNow.DataSource = attachment.Tables[0];
                     txtUploadFile.Text = "";

@@ -25,7 +25,7 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
         /// <summary>
         /// 附件表(用于绑定已上传附件)
         /// </summary>
-        private System.Data.DataTable _attachmenTable = new System.Data.DataTable("attachmen");
+        private System.Data.DataTable _attachmentTable = new System.Data.DataTable("attachment");
 
         /// <summary>
         /// Entities sent on save. It is rebuilt from new files plus queued removals on each save.
@@ -70,10 +70,10 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
                 dgvAttachmentNow.DataSource = goodsAttachment.Tables[0];
 
                 //新增加的附件绑定
-                DataColumn FileName = new DataColumn("FileName");
+                DataColumn fileName = new DataColumn("FileName");
                 DataColumn newFilePath = new DataColumn("LocalFilePath");
-                _attachmenTable.Columns.Add(FileName);
-                _attachmenTable.Columns.Add(newFilePath);
+                _attachmentTable.Columns.Add(fileName);
+                _attachmentTable.Columns.Add(newFilePath);
             }
             catch (Exception exp)
             {
@@ -105,9 +105,9 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
                     fileName = Path.GetFileName(txtUploadFile.Text.Trim());
                     // The same file can be picked more than once, and each pick adds another row
                     // to upload.
-                    _attachmenTable.Rows.Add(fileName, txtUploadFile.Text);
+                    _attachmentTable.Rows.Add(fileName, txtUploadFile.Text);
                     // The table is rebound after each pick, so the grid shows the row just added.
-                    dgvAttachment.DataSource = _attachmenTable;
+                    dgvAttachment.DataSource = _attachmentTable;
                 }
                 BindDGVSize();
             }
@@ -133,9 +133,9 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
         /// <summary>
         /// 上传附件
         /// </summary>
-        /// <param name="attachmenTable">数据表</param>
+        /// <param name="attachmentTable">数据表</param>
         ///<returns>保存数量</returns>
-        private int UpLoadAttachmen(DataTable attachmenTable)
+        private int UpLoadAttachment(DataTable attachmentTable)
         {
             try
             {
@@ -147,14 +147,14 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
                 // Saving goes ahead when there are new files to upload or removals queued from the
                 // existing grid. With neither, num stays 0 and btnSave_Click shows the warning
                 // message.
-                if ((attachmenTable != null && attachmenTable.Rows.Count > 0) ||   
+                if ((attachmentTable != null && attachmentTable.Rows.Count > 0) ||   
                     (_updateAttList.Count != 0) )
                 {
                     //保存附件文件
-                    foreach (DataRow attachmen in attachmenTable.Rows)
+                    foreach (DataRow attachment in attachmentTable.Rows)
                     {
-                        byte[] mstFile = Utility.GetBytesByFilePath(attachmen["LocalFilePath"].ToString());
-                        string fileName = attachmen["FileName"].ToString();
+                        byte[] mstFile = Utility.GetBytesByFilePath(attachment["LocalFilePath"].ToString());
+                        string fileName = attachment["FileName"].ToString();
                         // The extension keeps its dot and is taken after the last dot only. For
                         // example, "spec.v2.pdf" gives ".pdf". A name with no dot makes Substring
                         // throw, and the exception reaches btnSave_Click.
@@ -211,12 +211,12 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
             {
                 // A result of 0 or less counts as failure. The pending table and lists are then
                 // left as they are, so the user can press save again.
-                int result = UpLoadAttachmen(_attachmenTable);
+                int result = UpLoadAttachment(_attachmentTable);
                 if (result > 0)
                 {
                     // These are cleared only after a successful save, so nothing is sent twice.
                     // The existing grid is then reloaded from the service.
-                    _attachmenTable.Clear();
+                    _attachmentTable.Clear();
                     _attList.Clear();
                     _updateAttList.Clear();
                     DataSet attachment = GetGoodsAttachment();

@@ -171,7 +171,7 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
                 }
                 // Errors here are logged as warnings and the application keeps running.
                 OutputLog.Trace(LogPriority.Warning, fileName, eventName, ex.ToString());
-                MessageBox.Show(msg, formTitle, MessageBoxButtons.OK, isError == true ? MessageBoxIcon.Error : MessageBoxIcon.Warning);
+                MessageBox.Show(msg, formTitle, MessageBoxButtons.OK, isError ? MessageBoxIcon.Error : MessageBoxIcon.Warning);
             }
         }
     }

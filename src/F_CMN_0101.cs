@@ -97,10 +97,8 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
                 // Clearing the name keeps the previous pick or the designer default from being
                 // offered again.
                 odlgFile.FileName = null;
-                odlgFile.RestoreDirectory = true;
                 if (odlgFile.ShowDialog() == DialogResult.OK)
                 {
-                    FileInfo uplodFile = new FileInfo(odlgFile.FileName);
                     txtUploadFile.Text = odlgFile.FileName;
                     fileName = Path.GetFileName(txtUploadFile.Text.Trim());
                     // The same file can be picked more than once, and each pick adds another row
@@ -125,8 +123,7 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
         {
             // The first table of the returned set is bound to the existing-attachment grid. Its
             // columns must include FileName, CreateTime, FilePath and AttachmentID.
-            DataSet goodsAttachment = SystemModuleProxy.Service.GetAttachmentByGoodsId(_goodsId);
-            return goodsAttachment;
+            return SystemModuleProxy.Service.GetAttachmentByGoodsId(_goodsId);
         }
 
         #region 上传附件
@@ -284,8 +281,7 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
                         // the server.
                         if (mstFile != null)
                         {
-                            bool flg = Utility.BinaryToFile(fileName, mstFile);
-                            if (flg)
+                            if (Utility.BinaryToFile(fileName, mstFile))
                             {
                                 MessageBox.Show("附件下载成功。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }

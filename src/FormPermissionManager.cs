@@ -41,12 +41,12 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
                     ToolStrip tempToolStrip = control as ToolStrip;
 
                     SetCToolStripStyle(tempToolStrip);
-                    foreach ( ToolStripItem tempToolStripButton in tempToolStrip.Items )
+                    foreach ( ToolStripItem tempToolStripItem in tempToolStrip.Items )
                     {
-                        SetToolStripButtonStyle( tempToolStripButton );
-                        if ((tempToolStripButton is ToolStripButton) && (null != (tempToolStripButton as ToolStripButton)))
+                        SetToolStripButtonStyle( tempToolStripItem );
+                        if (tempToolStripItem is ToolStripButton)
                         {
-                            ToolStripButton tempBtn = tempToolStripButton as ToolStripButton;
+                            ToolStripButton tempBtn = tempToolStripItem as ToolStripButton;
                             // A Tag of "[ALL]" exempts the button from rights checks, but it is
                             // still styled.
                             if ( ( null != tempBtn.Tag ) && ( "[ALL]" == tempBtn.Tag.ToString() ) )
@@ -195,11 +195,11 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
             }
             else if ( pControl is ToolStripSeparator )
             {
-                ToolStripSeparator pTToolStripSeparator = pControl as ToolStripSeparator;
-                pTToolStripSeparator.AutoSize = false;
+                ToolStripSeparator pToolStripSeparator = pControl as ToolStripSeparator;
+                pToolStripSeparator.AutoSize = false;
                 // Separators are given the same 25-pixel height as the buttons so the row lines
                 // up.
-                pTToolStripSeparator.Size = new System.Drawing.Size(6,25);
+                pToolStripSeparator.Size = new System.Drawing.Size(6,25);
             }
         }
 
@@ -226,13 +226,13 @@ namespace Brisalin.IBOSS.PRD.Client.CommonModule
         {
             if ( pControl is C_DataGridView )
             {
-                C_DataGridView pCDataGridViewStyle = pControl as C_DataGridView;
-                pCDataGridViewStyle.ColumnHeadersHeight = 23;
-                pCDataGridViewStyle.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                pCDataGridViewStyle.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(235, 235, 235);
+                C_DataGridView pCDataGridView = pControl as C_DataGridView;
+                pCDataGridView.ColumnHeadersHeight = 23;
+                pCDataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                pCDataGridView.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(235, 235, 235);
                 // Columns are not generated from the data source, so only designer-defined columns
                 // appear.
-                pCDataGridViewStyle.AutoGenerateColumns = false;
+                pCDataGridView.AutoGenerateColumns = false;
             }
         }
         #endregion
